@@ -4,6 +4,119 @@ namespace UdPdfLib {
     using System.Runtime.InteropServices;
     
     
+    [ComImport()]
+    [Guid("8C3D3704-1100-4D52-9D04-7E9A435CE220")]
+    [CoClass(typeof(UdPdfClass))]
+    public interface UdPdf : IUdPdfCtl, _IUdPdfEvents_Event {
+    }
+    
+    /// <summary>
+    /// Dual interface of the viewer. The Guid is not in these files: it is inferred as the one
+    /// before the coclass's.
+    /// </summary>
+    [ComImport()]
+    [Guid("8C3D3704-1100-4D52-9D04-7E9A435CE220")]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface IUdPdfCtl {
+
+        [DispId(257)]
+        void zoom([In] float zoom);
+
+        [DispId(258)]
+        void ZoomIn();
+
+        [DispId(259)]
+        void ZoomOut();
+
+        [DispId(260)]
+        void ZoomFitWidth();
+
+        [DispId(261)]
+        void ZoomFitPage();
+
+        [DispId(262)]
+        void ZoomActual();
+
+        [DispId(263)]
+        void RotateLeft();
+
+        [DispId(264)]
+        void RotateRight();
+
+        [DispId(265)]
+        void DoFind([In, MarshalAs(UnmanagedType.BStr)] string findText);
+
+        [DispId(266)]
+        void FindNext([In, MarshalAs(UnmanagedType.BStr)] string findText);
+
+        [DispId(267)]
+        void FindPrev([In, MarshalAs(UnmanagedType.BStr)] string findText);
+
+        [DispId(268)]
+        void GoToPage();
+
+        [DispId(269)]
+        void GoToPageNo([In] int no);
+
+        [DispId(270)]
+        void GoToNextPage();
+
+        [DispId(271)]
+        void GoToPrevPage();
+
+        [DispId(272)]
+        void GoToFirstPage();
+
+        [DispId(273)]
+        void GoToLastPage();
+
+        [DispId(274)]
+        void ToggleFullScreen();
+
+        [DispId(275)]
+        void Print();
+
+        [DispId(276)]
+        void LoadFromWeb([In, MarshalAs(UnmanagedType.BStr)] string url, [In, Optional, MarshalAs(UnmanagedType.BStr)] string password, [In, Optional, MarshalAs(UnmanagedType.BStr)] string method);
+
+        [DispId(277)]
+        void LoadFromData([In, MarshalAs(UnmanagedType.Struct)] object pData, [In, Optional, MarshalAs(UnmanagedType.BStr)] string password);
+
+        [DispId(278)]
+        void LoadFromFile([In, MarshalAs(UnmanagedType.BStr)] string fileName, [In, Optional, MarshalAs(UnmanagedType.BStr)] string password);
+
+        [DispId(279)]
+        void SetServerUser([In, MarshalAs(UnmanagedType.BStr)] string username, [In, MarshalAs(UnmanagedType.BStr)] string password);
+
+        [DispId(280)]
+        int GetErrorCode();
+
+        [DispId(281)]
+        int GetFileSize();
+
+        [DispId(288)]
+        float GetZoom();
+
+        [DispId(289)]
+        void EncryptExecute([In, MarshalAs(UnmanagedType.BStr)] string encCmd);
+
+        [DispId(290)]
+        void Close();
+
+        [DispId(291)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string GetVersion();
+
+        [DispId(298)]
+        void SetWaterFont([In, MarshalAs(UnmanagedType.BStr)] string fontName, [In] int fontSize, [In, Optional] int fontColor, [In, Optional] bool bold, [In, Optional] bool italic, [In, Optional] bool underline, [In, Optional] bool strikeOut);
+
+        [DispId(299)]
+        int AddWaterText([In, MarshalAs(UnmanagedType.BStr)] string text, [In] int x, [In] int y, [In, Optional] int transparent, [In, Optional] int rotate, [In, Optional] int repeatX, [In, Optional] int repeatY);
+
+        [DispId(300)]
+        int RemoveWaterMark([In] int index);
+    }
+    
     /// <summary>
     /// Runtime-callable wrapper for the viewer coclass; ClassInterface None means callers reach
     /// members only through IUdPdfCtl or UdPdf, and ComSourceInterfaces wires _IUdPdfEvents so the
@@ -171,6 +284,16 @@ namespace UdPdfLib {
         [DispId(300)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern int RemoveWaterMark([In] int index);
+
+        public virtual extern event _IUdPdfEvents_OnReadyEventHandler OnReady;
+
+        public virtual extern event _IUdPdfEvents_OnErrorEventHandler OnError;
+
+        public virtual extern event _IUdPdfEvents_OnDownloadEventHandler OnDownload;
+
+        public virtual extern event _IUdPdfEvents_OnPageChangedEventHandler OnPageChanged;
+
+        public virtual extern event _IUdPdfEvents_OnZoomEventHandler OnZoom;
     }
     
     /// <summary>
@@ -210,6 +333,22 @@ namespace UdPdfLib {
         [DispId(517)]
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         void OnZoom([In] float zoom);
+    }
+    
+    /// <summary>
+    /// The events of _IUdPdfEvents as .NET events, typed by the delegates below.
+    /// </summary>
+    [ComVisible(false)]
+    public interface _IUdPdfEvents_Event {
+        event _IUdPdfEvents_OnReadyEventHandler OnReady;
+
+        event _IUdPdfEvents_OnErrorEventHandler OnError;
+
+        event _IUdPdfEvents_OnDownloadEventHandler OnDownload;
+
+        event _IUdPdfEvents_OnPageChangedEventHandler OnPageChanged;
+
+        event _IUdPdfEvents_OnZoomEventHandler OnZoom;
     }
     
     /// <summary>
